@@ -1828,7 +1828,7 @@ namespace Options
 			this.Opacity = 0.0;
 			base.ShowInTaskbar = false;
 			base.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
-			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			base.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Text = "Power Switch";
 			base.TopMost = true;
 			this.TransparencyKey = System.Drawing.Color.Magenta;

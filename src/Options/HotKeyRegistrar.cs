@@ -5,10 +5,11 @@ using System.Windows.Forms;
 namespace Options
 {
 	/// <summary>
-	/// Registers global hot keys with user32 on a window of its own and raises its handler when one
-	/// is pressed. A key that can't be registered is left out.
+	/// Registers global hot keys with user32 on a hidden window of its own and raises its handler
+	/// when one is pressed. A key that can't be registered is left out. (A control, not a bare
+	/// NativeWindow: Mono can't destroy the handle of a bare NativeWindow.)
 	/// </summary>
-	internal sealed class HotKeyRegistrar : NativeWindow, IDisposable
+	internal sealed class HotKeyRegistrar : Control
 	{
 		private const int WM_HOTKEY = 0x0312;
 
@@ -24,7 +25,7 @@ namespace Options
 
 		public HotKeyRegistrar()
 		{
-			this.CreateHandle(new CreateParams { Caption = string.Empty });
+			this.CreateHandle();
 		}
 
 		/// <summary>
@@ -55,15 +56,15 @@ namespace Options
 		}
 
 		/// <summary>
-		/// Releases every key and the window.
+		/// Releases every key, then the window.
 		/// </summary>
-		public void Dispose()
+		protected override void Dispose(bool disposing)
 		{
-			for (; this.lastId > 0; this.lastId--)
+			for (; this.lastId > 0 && this.IsHandleCreated; this.lastId--)
 			{
 				HotKeyRegistrar.UnregisterHotKey(this.Handle, this.lastId);
 			}
-			this.DestroyHandle();
+			base.Dispose(disposing);
 		}
 	}
 

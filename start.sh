@@ -1,0 +1,16 @@
+#!/usr/bin/env bash
+# Starts Power Switch under Mono: builds it when needed, writes the power schemes into Mono's registry,
+# takes the device folder from POWERSWITCH_DEVICES or else a fresh copy of stubs/devices, and passes its
+# arguments on (/MIN too).
+set -e
+here="$(cd "$(dirname "$0")" && pwd)"
+dotnet build "$here/src" -nologo -v q
+export MONO_REGISTRY_PATH="${MONO_REGISTRY_PATH:-/etc/mono/registry}"
+bash "$here/stubs/write-schemes" "$MONO_REGISTRY_PATH"
+if [ -z "$POWERSWITCH_DEVICES" ]; then
+  export POWERSWITCH_DEVICES="$(mktemp -d)/devices"
+  cp -r "$here/stubs/devices" "$POWERSWITCH_DEVICES"
+fi
+echo "device folder: $POWERSWITCH_DEVICES"
+cd "$here/src/bin/Debug/net48"
+exec mono PowerSwitch.exe "$@"
