@@ -36,7 +36,7 @@ class Handler(http.server.BaseHTTPRequestHandler):
         release = latest_release(product)
         if release is None:
             status, body = 500, ('<soap:Fault><faultcode>soap:Client</faultcode><faultstring>Unknown product: %s'
-                                 '</faultstring></soap:Fault>' % escape(product))
+                                 '</faultstring><detail /></soap:Fault>' % escape(product))
         else:
             fields = "".join("<%s>%s</%s>" % (name, escape(release[name]), name) for name in FIELDS)
             status, body = 200, ('<UpdateCheckResponse xmlns="%s"><UpdateCheckResult>%s</UpdateCheckResult>'
