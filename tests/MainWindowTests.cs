@@ -205,6 +205,11 @@ namespace PowerSwitch.Tests
             startUp.Checked = true;
             Assert.Equal("\"" + Application.ExecutablePath + "\" /MIN", runEntry());
 
+            form.Get<ColorDialog>("colorDialog").Color = Color.Red;
+            TestEnvironment.WhenOpen("DialogForm", () => form.Call("lnkChangeColor_LinkClicked", null, null), dialog => dialog.DialogResult = DialogResult.OK);
+            Assert.Equal(Color.Red.ToArgb(), Settings.Default.TrayColor.ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), form.Get<Label>("lblColor").BackColor.ToArgb());
+
             form.Get<CheckBox>("chkPowerSource").Checked = true;
             form.Get<CheckBox>("chkDisplay").Checked = true;
             form.Get<TextBox>("txtProgram").Text = "/usr/bin/true";
