@@ -81,7 +81,6 @@ namespace Options
 			registryKey.SetValue("Key", this.txtKey.Text.Trim());
 			registryKey.Close();
 			AppState.bool_1 = AppState.bool_2 = true;
-			MessageBox.Show("Thank you for registering " + Application.ProductName + ".", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.Close();
 		}
 	}
