@@ -2,7 +2,8 @@
 # Starts Power Switch under Mono: builds it when needed, writes the power schemes into Mono's registry,
 # takes the device folder from POWERSWITCH_DEVICES or else a fresh copy of stubs/devices, starts the update
 # service's stand-in (stubs/update-service.py, port POWERSWITCH_UPDATE_PORT, default 8731) and points the
-# program's service address at it, and passes its arguments on (/MIN too).
+# program's service address at it, puts the Power Options stand-in (stubs/bin) on PATH, and passes its arguments
+# on (/MIN too).
 set -e
 here="$(cd "$(dirname "$0")" && pwd)"
 dotnet build "$here/src" -nologo -v q
@@ -16,6 +17,7 @@ echo "device folder: $POWERSWITCH_DEVICES"
 port="${POWERSWITCH_UPDATE_PORT:-8731}"
 python3 "$here/stubs/update-service.py" "$port" &
 trap 'kill $! 2>/dev/null' EXIT
+export PATH="$here/stubs/bin:$PATH"
 cd "$here/src/bin/Debug/net48"
 sed -i "s|<value>http[^<]*</value>|<value>http://127.0.0.1:$port/Service.asmx</value>|" PowerSwitch.exe.config
 mono PowerSwitch.exe "$@"

@@ -251,6 +251,20 @@ namespace PowerSwitch.Tests
         }
 
         [Fact]
+        public void PowerOptionsOpensTheSystemsPowerOptions()
+        {
+            Form1 form = MainWindow.Start();
+            string opened = Path.Combine(TestEnvironment.Folder, "power-options.log");
+            string applet = Path.Combine(TestEnvironment.Folder, "bin", "powercfg.cpl");
+            File.WriteAllText(applet, "#!/bin/sh\necho opened >> '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x '" + applet + "'").WaitForExit();
+            form.Call("lnkPowerOptions_LinkClicked", null, null);
+            TestEnvironment.Pump(1000);
+            Assert.Equal(new[] { "opened" }, File.ReadAllLines(opened));
+            MainWindow.Close(form);
+        }
+
+        [Fact]
         public void HideAndCloseGoToTheTrayAndExitReleasesTheHotKeys()
         {
             Form1 form = MainWindow.Start();
