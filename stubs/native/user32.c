@@ -81,23 +81,12 @@ static int open_display(void)
     return display != NULL;
 }
 
-static KeySym vk_to_keysym(unsigned int vk)
-{
-    if (vk >= 'A' && vk <= 'Z')
-        return XK_a + (vk - 'A');
-    if (vk >= '0' && vk <= '9')
-        return XK_0 + (vk - '0');
-    if (vk >= 0x70 && vk <= 0x7B)
-        return XK_F1 + (vk - 0x70);
-    return NoSymbol;
-}
-
 int RegisterHotKey(intptr_t window, int id, unsigned int modifiers, unsigned int vk)
 {
     if (!open_display() || key_count == MAX_KEYS)
         return 0;
-    KeySym sym = vk_to_keysym(vk);
-    KeyCode code = sym == NoSymbol ? 0 : XKeysymToKeycode(display, sym);
+    /* The program's hot keys are letters, whose virtual key is the capital letter's code. */
+    KeyCode code = vk >= 'A' && vk <= 'Z' ? XKeysymToKeycode(display, XK_a + (vk - 'A')) : 0;
     if (!code)
         return 0;
     unsigned int state = (modifiers & 1 ? Mod1Mask : 0) | (modifiers & 2 ? ControlMask : 0) |
