@@ -53,25 +53,24 @@ static char *read_file(const char *path)
 }
 
 /* The value element <value name="NAME" ...>text</value>: sets *start and *end around its text, or returns 0. */
-static int find_value(char *xml, const char *name, char **element, char **start, char **end)
+static int find_value(char *xml, const char *name, char **start, char **end)
 {
     char key[128];
     snprintf(key, sizeof key, "<value name=\"%s\"", name);
     char *at = xml ? strstr(xml, key) : NULL;
     if (!at || !(*start = strchr(at, '>')) || !(*end = strstr(*start, "</value>")))
         return 0;
-    *element = at;
     (*start)++;
     return 1;
 }
 
 unsigned int PowerGetActiveScheme(void *root, GUID **active)
 {
-    char path[4096], *element, *start, *end;
+    char path[4096], *start, *end;
     schemes_path(path, sizeof path, NULL, "values.xml");
     char *xml = read_file(path);
     GUID g;
-    int found = find_value(xml, "ActivePowerScheme", &element, &start, &end) && text_to_guid(start, &g);
+    int found = find_value(xml, "ActivePowerScheme", &start, &end) && text_to_guid(start, &g);
     free(xml);
     if (!found)
         return ERROR_FILE_NOT_FOUND;
@@ -82,7 +81,7 @@ unsigned int PowerGetActiveScheme(void *root, GUID **active)
 
 unsigned int PowerSetActiveScheme(void *root, const GUID *scheme)
 {
-    char path[4096], text[37], *element, *start, *end;
+    char path[4096], text[37], *start, *end;
     struct stat st;
     guid_to_text(scheme, text);
     schemes_path(path, sizeof path, text, "values.xml");
@@ -95,7 +94,7 @@ unsigned int PowerSetActiveScheme(void *root, const GUID *scheme)
         free(xml);
         return ERROR_FILE_NOT_FOUND;
     }
-    if (find_value(xml, "ActivePowerScheme", &element, &start, &end)) {
+    if (find_value(xml, "ActivePowerScheme", &start, &end)) {
         fwrite(xml, 1, start - xml, f);
         fprintf(f, "%s%s", text, end);
     } else {
@@ -115,11 +114,11 @@ unsigned int PowerSetActiveScheme(void *root, const GUID *scheme)
 unsigned int PowerReadFriendlyName(void *root, const GUID *scheme, const GUID *subGroup, const GUID *setting,
                                    uint16_t *buffer, uint32_t *bufferSize)
 {
-    char path[4096], text[37], *element, *start, *end;
+    char path[4096], text[37], *start, *end;
     guid_to_text(scheme, text);
     schemes_path(path, sizeof path, text, "values.xml");
     char *xml = read_file(path);
-    if (!find_value(xml, "FriendlyName", &element, &start, &end)) {
+    if (!find_value(xml, "FriendlyName", &start, &end)) {
         free(xml);
         return ERROR_FILE_NOT_FOUND;
     }
