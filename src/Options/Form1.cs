@@ -176,6 +176,9 @@ namespace Options
 
 		private static string adapterPlanName;
 
+		[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "DestroyIcon")]
+		private static extern bool DestroyIcon(IntPtr iconHandle);
+
 		private System.Windows.Forms.ImageList imageList1;
 
 		private System.Windows.Forms.Label lblPluggedIn;
@@ -330,10 +333,18 @@ namespace Options
 		{
 			this.plansById = new Hashtable();
 			this.plansByName = new Hashtable();
-			string[] subKeyNames = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\Power\\User\\PowerSchemes").GetSubKeyNames();
+			string[] subKeyNames;
+			using (RegistryKey schemesKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\Power\\User\\PowerSchemes"))
+			{
+				subKeyNames = schemesKey.GetSubKeyNames();
+			}
 			foreach (string name in subKeyNames)
 			{
-				string text = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\Power\\User\\PowerSchemes\\" + name).GetValue("FriendlyName").ToString();
+				string text;
+				using (RegistryKey schemeKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\Power\\User\\PowerSchemes\\" + name))
+				{
+					text = schemeKey.GetValue("FriendlyName").ToString();
+				}
 				int num = text.LastIndexOf(",") + 1;
 				text = text.Substring(num);
 				this.plansById.Add(name, text);
@@ -492,7 +503,11 @@ namespace Options
 				Form1.AdapterPlanName = this.cmbOnPower.Text = "High Performance";
 				this.chkStartUp.Checked = true;
 			}
-			string[] valueNames = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run").GetValueNames();
+			string[] valueNames;
+			using (RegistryKey runKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run"))
+			{
+				valueNames = runKey.GetValueNames();
+			}
 			foreach (string text in valueNames)
 			{
 				if (text == "PowerSwitch")
@@ -500,7 +515,10 @@ namespace Options
 					this.chkStartUp.Checked = true;
 					// An existing Run entry is rewritten with the current executable path and the
 					// /MIN argument.
-					Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run").SetValue("PowerSwitch", "\"" + Application.ExecutablePath + "\" /MIN", RegistryValueKind.String);
+					using (RegistryKey runKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run"))
+					{
+						runKey.SetValue("PowerSwitch", "\"" + Application.ExecutablePath + "\" /MIN", RegistryValueKind.String);
+					}
 				}
 			}
 			this.chkBeep.Enabled = (this.chkDisplay.Enabled = (this.txtProgram.Enabled = (this.lnkBrowseProgram.Enabled = AppState.bool_2)));
@@ -605,12 +623,15 @@ namespace Options
 
 		private void chkStartUp_CheckedChanged(object sender, EventArgs e)
 		{
-			if (this.chkStartUp.Checked)
+			using (RegistryKey runKey = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run"))
 			{
-				Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run").SetValue("PowerSwitch", "\"" + Application.ExecutablePath + "\" /MIN", RegistryValueKind.String);
-				return;
+				if (this.chkStartUp.Checked)
+				{
+					runKey.SetValue("PowerSwitch", "\"" + Application.ExecutablePath + "\" /MIN", RegistryValueKind.String);
+					return;
+				}
+				runKey.DeleteValue("PowerSwitch", false);
 			}
-			Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run").DeleteValue("PowerSwitch", false);
 		}
 
 		private void label6_Click(object sender, EventArgs e)
@@ -690,12 +711,22 @@ namespace Options
 				{
 					this.lblBatteryChargeTime.Text = (this.trayNotification.Text = (SystemInformation.PowerStatus.BatteryLifePercent * 100f).ToString() + "%");
 				}
-				System.Drawing.Bitmap memoryImage = new System.Drawing.Bitmap(16, 16);
-				// At 50 dpi a 16-point font is about 11 px tall (16 × 50 / 72), which fits the 16
-				// × 16 icon.
-				memoryImage.SetResolution(50f, 50f);
-				System.Drawing.Graphics.FromImage(memoryImage).DrawString((SystemInformation.PowerStatus.BatteryLifePercent * 100f).ToString(), new System.Drawing.Font("Courier", 16f, System.Drawing.FontStyle.Bold), new System.Drawing.SolidBrush(Settings.Default.TrayColor), new System.Drawing.PointF(0f, 0f));
-				this.trayNotification.Icon = System.Drawing.Icon.FromHandle(memoryImage.GetHicon());
+				using (System.Drawing.Bitmap memoryImage = new System.Drawing.Bitmap(16, 16))
+				{
+					// At 50 dpi a 16-point font is about 11 px tall (16 × 50 / 72), which fits the 16
+					// × 16 icon.
+					memoryImage.SetResolution(50f, 50f);
+					using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(memoryImage))
+					using (System.Drawing.Font font = new System.Drawing.Font("Courier", 16f, System.Drawing.FontStyle.Bold))
+					using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(Settings.Default.TrayColor))
+					{
+						graphics.DrawString((SystemInformation.PowerStatus.BatteryLifePercent * 100f).ToString(), font, brush, new System.Drawing.PointF(0f, 0f));
+					}
+					// The tray keeps a copy that owns its own handle, so the drawn one is released.
+					IntPtr iconHandle = memoryImage.GetHicon();
+					this.trayNotification.Icon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(iconHandle).Clone();
+					Form1.DestroyIcon(iconHandle);
+				}
 			}
 		}
 
@@ -999,6 +1030,7 @@ namespace Options
 				"P",
 				"Q",
 				"R",
+				"S",
 				"T",
 				"U",
 				"V",

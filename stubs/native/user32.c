@@ -1,9 +1,11 @@
 /* Stand-in (not Windows) for user32.dll under X11: RegisterHotKey/UnregisterHotKey grab the key on the root
  * window over a display connection of their own and hand each press to the registering Mono window as
  * WM_HOTKEY (a ClientMessage of Mono's _SWF_PostMessageAtom); SendMessage(WM_SYSCOMMAND, SC_MONITORPOWER, 2)
- * turns the screen off by activating the X screen saver. */
+ * turns the screen off by activating the X screen saver. DestroyIcon frees an icon handle, which under Mono is
+ * an image of libgdiplus. */
 #include <X11/Xlib.h>
 #include <X11/keysym.h>
+#include <dlfcn.h>
 #include <poll.h>
 #include <pthread.h>
 #include <stdint.h>
@@ -138,4 +140,12 @@ int SendMessage(int window, int message, int wParam, int lParam)
         pthread_mutex_unlock(&lock);
     }
     return 0;
+}
+
+int DestroyIcon(void *icon)
+{
+    static int (*dispose_image)(void *);
+    if (!dispose_image)
+        dispose_image = (int (*)(void *))dlsym(dlopen("libgdiplus.so.0", RTLD_LAZY), "GdipDisposeImage");
+    return dispose_image && dispose_image(icon) == 0;
 }

@@ -25,6 +25,8 @@ namespace Power.Control
 
         private static int monitorPowerCommand;
 
+        private static SpeechSynthesizer speechSynthesizer;
+
         [DllImport("powrprof.dll", EntryPoint = "PowerSetActiveScheme")]
         private static extern uint PowerSetActiveScheme(IntPtr userRootPowerKey, ref Guid schemeGuid);
 
@@ -132,7 +134,7 @@ namespace Power.Control
 
         internal static void Speak(string text)
         {
-            new SpeechSynthesizer().SpeakAsync(text);
+            (speechSynthesizer ?? (speechSynthesizer = new SpeechSynthesizer())).SpeakAsync(text);
         }
 
         internal static void SetScreenBrightness(byte brightness)
@@ -191,8 +193,9 @@ namespace Power.Control
                     MessageBox.Show("You are using Power Switch version " + Application.ProductVersion + ", this is the latest version!", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
-            catch
+            catch (Exception exception)
             {
+                MessageBox.Show(exception.Message, Application.ProductName + " Update", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -234,7 +237,7 @@ namespace Power.Control
         internal static Guid GetActivePowerScheme()
         {
             Guid result = Guid.Empty;
-            IntPtr schemePointer = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(IntPtr)));
+            IntPtr schemePointer = IntPtr.Zero;
             if (PowerGetActiveScheme(IntPtr.Zero, ref schemePointer) == 0U)
             {
                 result = (Guid)Marshal.PtrToStructure(schemePointer, typeof(Guid));
