@@ -22,12 +22,12 @@ namespace PowerSwitch.Tests
             StartOn(FirstStart, "/MIN");
             Assert.Equal(10, AppState.int_1);
             Assert.True(AppState.bool_2);
-            Assert.True(AppState.bool_0);
+            Assert.True(AppState.StartMinimized);
 
             StartOn(FirstStart.AddDays(10));
             Assert.Equal(0, AppState.int_1);
             Assert.True(AppState.bool_2);
-            Assert.False(AppState.bool_0);
+            Assert.False(AppState.StartMinimized);
 
             StartOn(FirstStart.AddDays(11));
             Assert.True(AppState.int_1 < 0);

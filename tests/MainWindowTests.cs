@@ -229,9 +229,9 @@ namespace PowerSwitch.Tests
             form.Call("greenToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal(2, Settings.Default.SkinID);
             MainWindow.Close(form);
-            AppState.int_2 = 0;
+            AppState.SkinId = 0;
             form = MainWindow.Start();
-            Assert.Equal(2, AppState.int_2);
+            Assert.Equal(2, AppState.SkinId);
             form.Call("blueToolStripMenuItem_Click", null, EventArgs.Empty);
             MainWindow.Close(form);
         }

@@ -13,7 +13,7 @@ namespace Options
 		/// <summary>
 		/// Started with /MIN, the Run entry's argument: start hidden in the tray.
 		/// </summary>
-		internal static bool bool_0;
+		internal static bool StartMinimized;
 
 		/// <summary>
 		/// Registered.
@@ -33,7 +33,7 @@ namespace Options
 		/// <summary>
 		/// The skin id, 0 to 3 (Blue, Gray, Green, Yellow).
 		/// </summary>
-		internal static int int_2;
+		internal static int SkinId;
 
 		internal const string RegistryKeyName = "Software\\PowerSwitch";
 
@@ -45,7 +45,7 @@ namespace Options
 		/// </summary>
 		internal static void Load(string[] args, DateTime now)
 		{
-			AppState.bool_0 = Array.Exists(args, arg => arg.Equals("/MIN", StringComparison.OrdinalIgnoreCase));
+			AppState.StartMinimized = Array.Exists(args, arg => arg.Equals("/MIN", StringComparison.OrdinalIgnoreCase));
 			RegistryKey key = Registry.CurrentUser.CreateSubKey(AppState.RegistryKeyName);
 			if (key.GetValue("FirstStart") == null)
 			{
@@ -63,7 +63,7 @@ namespace Options
 		/// </summary>
 		internal static Bitmap SkinImage(params Func<Bitmap>[] blueGrayGreenYellow)
 		{
-			return blueGrayGreenYellow[(AppState.int_2 >= 0 && AppState.int_2 < 4) ? AppState.int_2 : 0]();
+			return blueGrayGreenYellow[(AppState.SkinId >= 0 && AppState.SkinId < 4) ? AppState.SkinId : 0]();
 		}
 	}
 }

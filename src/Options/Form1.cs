@@ -219,8 +219,8 @@ namespace Options
 		{
 			this.InitializeComponent();
 			SystemEvents.PowerModeChanged += this.OnPowerModeChanged;
-			AppState.int_2 = Settings.Default.SkinID;
-			this.ApplySkin(AppState.int_2);
+			AppState.SkinId = Settings.Default.SkinID;
+			this.ApplySkin(AppState.SkinId);
 		}
 
 		/// <summary>
@@ -233,7 +233,7 @@ namespace Options
 		{
 			if (AppState.bool_2)
 			{
-				if (e.method_0() == Settings.Default.KeyHighPerformance)
+				if (e.GetKey() == Settings.Default.KeyHighPerformance)
 				{
 					foreach (object obj in this.plansById.Keys)
 					{
@@ -244,7 +244,7 @@ namespace Options
 						}
 					}
 				}
-				else if (e.method_0() == Settings.Default.KeyPowerSaver)
+				else if (e.GetKey() == Settings.Default.KeyPowerSaver)
 				{
 					foreach (object obj2 in this.plansById.Keys)
 					{
@@ -255,7 +255,7 @@ namespace Options
 						}
 					}
 				}
-				else if (e.method_0() == Settings.Default.KeyBalanced)
+				else if (e.GetKey() == Settings.Default.KeyBalanced)
 				{
 					foreach (object obj3 in this.plansById.Keys)
 					{
@@ -523,7 +523,7 @@ namespace Options
 			}
 			this.chkBeep.Enabled = (this.chkDisplay.Enabled = (this.txtProgram.Enabled = (this.lnkBrowseProgram.Enabled = AppState.bool_2)));
 			this.pnlPlans.Enabled = AppState.bool_2;
-			if (AppState.bool_0)
+			if (AppState.StartMinimized)
 			{
 				this.Hide();
 				this.WindowState = FormWindowState.Minimized;
@@ -891,30 +891,30 @@ namespace Options
 
 		private void blueToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			AppState.int_2 = 0;
-			this.ApplySkin(AppState.int_2);
-			Settings.Default.SkinID = AppState.int_2;
+			AppState.SkinId = 0;
+			this.ApplySkin(AppState.SkinId);
+			Settings.Default.SkinID = AppState.SkinId;
 		}
 
 		private void grayToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			AppState.int_2 = 1;
-			this.ApplySkin(AppState.int_2);
-			Settings.Default.SkinID = AppState.int_2;
+			AppState.SkinId = 1;
+			this.ApplySkin(AppState.SkinId);
+			Settings.Default.SkinID = AppState.SkinId;
 		}
 
 		private void greenToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			AppState.int_2 = 2;
-			this.ApplySkin(AppState.int_2);
-			Settings.Default.SkinID = AppState.int_2;
+			AppState.SkinId = 2;
+			this.ApplySkin(AppState.SkinId);
+			Settings.Default.SkinID = AppState.SkinId;
 		}
 
 		private void yellowToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			AppState.int_2 = 3;
-			this.ApplySkin(AppState.int_2);
-			Settings.Default.SkinID = AppState.int_2;
+			AppState.SkinId = 3;
+			this.ApplySkin(AppState.SkinId);
+			Settings.Default.SkinID = AppState.SkinId;
 		}
 
 		private void lnkTrial_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -961,18 +961,18 @@ namespace Options
 		{
 			this.hotKeyRegistrar.Dispose();
 			this.hotKeyRegistrar = new HotKeyRegistrar();
-			this.hotKeyRegistrar.method_1(new EventHandler<HotKeyEventArgs>(this.OnHotKeyPressed));
+			this.hotKeyRegistrar.AddPressedHandler(new EventHandler<HotKeyEventArgs>(this.OnHotKeyPressed));
 			if (Settings.Default.QSPow)
 			{
-				this.hotKeyRegistrar.method_0(SwitchFlags.SecondFlag | SwitchFlags.ThirdFlag, Settings.Default.KeyPowerSaver);
+				this.hotKeyRegistrar.RegisterKey(SwitchFlags.SecondFlag | SwitchFlags.ThirdFlag, Settings.Default.KeyPowerSaver);
 			}
 			if (Settings.Default.QSHigh)
 			{
-				this.hotKeyRegistrar.method_0(SwitchFlags.SecondFlag | SwitchFlags.ThirdFlag, Settings.Default.KeyHighPerformance);
+				this.hotKeyRegistrar.RegisterKey(SwitchFlags.SecondFlag | SwitchFlags.ThirdFlag, Settings.Default.KeyHighPerformance);
 			}
 			if (Settings.Default.QSBal)
 			{
-				this.hotKeyRegistrar.method_0(SwitchFlags.SecondFlag | SwitchFlags.ThirdFlag, Settings.Default.KeyBalanced);
+				this.hotKeyRegistrar.RegisterKey(SwitchFlags.SecondFlag | SwitchFlags.ThirdFlag, Settings.Default.KeyBalanced);
 			}
 		}
 

@@ -31,7 +31,7 @@ namespace Options
 		/// <summary>
 		/// Registers key with the modifiers (SwitchFlags: Alt, Control, Shift, Win).
 		/// </summary>
-		public void method_0(SwitchFlags modifiers, Keys key)
+		public void RegisterKey(SwitchFlags modifiers, Keys key)
 		{
 			this.lastId++;
 			HotKeyRegistrar.RegisterHotKey(this.Handle, this.lastId, (uint)modifiers, (uint)key);
@@ -40,7 +40,7 @@ namespace Options
 		/// <summary>
 		/// Adds the handler raised on a press.
 		/// </summary>
-		public void method_1(EventHandler<HotKeyEventArgs> handler)
+		public void AddPressedHandler(EventHandler<HotKeyEventArgs> handler)
 		{
 			this.pressed += handler;
 		}
@@ -80,7 +80,7 @@ namespace Options
 		/// <summary>
 		/// The pressed key.
 		/// </summary>
-		public Keys method_0()
+		public Keys GetKey()
 		{
 			return this.key;
 		}
