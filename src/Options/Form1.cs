@@ -964,15 +964,15 @@ namespace Options
 			this.hotKeyRegistrar.AddPressedHandler(new EventHandler<HotKeyEventArgs>(this.OnHotKeyPressed));
 			if (Settings.Default.QSPow)
 			{
-				this.hotKeyRegistrar.RegisterKey(SwitchFlags.SecondFlag | SwitchFlags.ThirdFlag, Settings.Default.KeyPowerSaver);
+				this.hotKeyRegistrar.RegisterKey(SwitchFlags.Control | SwitchFlags.Shift, Settings.Default.KeyPowerSaver);
 			}
 			if (Settings.Default.QSHigh)
 			{
-				this.hotKeyRegistrar.RegisterKey(SwitchFlags.SecondFlag | SwitchFlags.ThirdFlag, Settings.Default.KeyHighPerformance);
+				this.hotKeyRegistrar.RegisterKey(SwitchFlags.Control | SwitchFlags.Shift, Settings.Default.KeyHighPerformance);
 			}
 			if (Settings.Default.QSBal)
 			{
-				this.hotKeyRegistrar.RegisterKey(SwitchFlags.SecondFlag | SwitchFlags.ThirdFlag, Settings.Default.KeyBalanced);
+				this.hotKeyRegistrar.RegisterKey(SwitchFlags.Control | SwitchFlags.Shift, Settings.Default.KeyBalanced);
 			}
 		}
 

@@ -29,7 +29,7 @@ namespace Options
 		}
 
 		/// <summary>
-		/// Registers key with the modifiers (SwitchFlags: Alt, Control, Shift, Win).
+		/// Registers key with the modifiers.
 		/// </summary>
 		public void RegisterKey(SwitchFlags modifiers, Keys key)
 		{

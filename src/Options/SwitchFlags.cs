@@ -3,18 +3,18 @@ namespace Options {
     
     
     /// <summary>
-    /// Each value is a single bit, so flags can be combined with OR. For example,
-    /// FirstFlag|ThirdFlag is 5.
+    /// The modifier keys of a hot key, as RegisterHotKey takes them. Each value is a single bit, so
+    /// they can be combined with OR. For example, Control|Shift is 6.
     /// </summary>
     [System.FlagsAttribute()]
     internal enum SwitchFlags : uint {
         
-        FirstFlag = 1,
+        Alt = 1,
         
-        SecondFlag = 2,
+        Control = 2,
         
-        ThirdFlag = 4,
+        Shift = 4,
         
-        FourthFlag = 8,
+        Windows = 8,
     }
 }
