@@ -24,7 +24,7 @@ namespace Images {
             if (object.ReferenceEquals(resourceMan, null)) {
                 // The base name must match the embedded resource name exactly, or every lookup
                 // below finds nothing and returns null.
-                global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ns4.Class4", typeof(ImageLibrary).Assembly);
+                global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Images.ImageLibrary", typeof(ImageLibrary).Assembly);
                 resourceMan = temp;
             }
             return resourceMan;
