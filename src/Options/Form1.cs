@@ -235,33 +235,33 @@ namespace Options
 			{
 				if (e.GetKey() == Settings.Default.KeyHighPerformance)
 				{
-					foreach (object obj in this.plansById.Keys)
+					foreach (object schemeId in this.plansById.Keys)
 					{
-						if (this.plansById[obj].ToString() == "High Performance")
+						if (this.plansById[schemeId].ToString() == "High Performance")
 						{
-							PowerController.SetActivePowerScheme(new Guid(obj.ToString()));
+							PowerController.SetActivePowerScheme(new Guid(schemeId.ToString()));
 							new PlanSwitcher("Switching to: High Performance").ShowDialog();
 						}
 					}
 				}
 				else if (e.GetKey() == Settings.Default.KeyPowerSaver)
 				{
-					foreach (object obj2 in this.plansById.Keys)
+					foreach (object schemeId in this.plansById.Keys)
 					{
-						if (this.plansById[obj2].ToString() == "Power Saver")
+						if (this.plansById[schemeId].ToString() == "Power Saver")
 						{
-							PowerController.SetActivePowerScheme(new Guid(obj2.ToString()));
+							PowerController.SetActivePowerScheme(new Guid(schemeId.ToString()));
 							new PlanSwitcher("Switching to: Power Saver").ShowDialog();
 						}
 					}
 				}
 				else if (e.GetKey() == Settings.Default.KeyBalanced)
 				{
-					foreach (object obj3 in this.plansById.Keys)
+					foreach (object schemeId in this.plansById.Keys)
 					{
-						if (this.plansById[obj3].ToString().StartsWith("Balanced", StringComparison.InvariantCultureIgnoreCase))
+						if (this.plansById[schemeId].ToString().StartsWith("Balanced", StringComparison.InvariantCultureIgnoreCase))
 						{
-							PowerController.SetActivePowerScheme(new Guid(obj3.ToString()));
+							PowerController.SetActivePowerScheme(new Guid(schemeId.ToString()));
 							new PlanSwitcher("Switching to: Balanced").ShowDialog();
 						}
 					}
@@ -340,18 +340,17 @@ namespace Options
 			}
 			foreach (string name in subKeyNames)
 			{
-				string text;
+				string planName;
 				using (RegistryKey schemeKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\Power\\User\\PowerSchemes\\" + name))
 				{
-					text = schemeKey.GetValue("FriendlyName").ToString();
+					planName = schemeKey.GetValue("FriendlyName").ToString();
 				}
-				int num = text.LastIndexOf(",") + 1;
-				text = text.Substring(num);
-				this.plansById.Add(name, text);
-				this.plansByName.Add(text, name);
-				this.contextMenuStrip1.Items.Add(text);
-				this.cmbOnBattery.Items.Add(text);
-				this.cmbOnPower.Items.Add(text);
+				planName = planName.Substring(planName.LastIndexOf(",") + 1);
+				this.plansById.Add(name, planName);
+				this.plansByName.Add(planName, name);
+				this.contextMenuStrip1.Items.Add(planName);
+				this.cmbOnBattery.Items.Add(planName);
+				this.cmbOnPower.Items.Add(planName);
 			}
 		}
 
@@ -508,9 +507,9 @@ namespace Options
 			{
 				valueNames = runKey.GetValueNames();
 			}
-			foreach (string text in valueNames)
+			foreach (string valueName in valueNames)
 			{
-				if (text == "PowerSwitch")
+				if (valueName == "PowerSwitch")
 				{
 					this.chkStartUp.Checked = true;
 					// An existing Run entry is rewritten with the current executable path and the
@@ -702,7 +701,7 @@ namespace Options
 				// BatteryLifeRemaining is -1 when the time is unknown, which yields 0 minutes and
 				// the percent-only text. Minutes is only the minute part: 5400 s shows "01 hr 30
 				// min", and an exact 7200 s also falls back to percent only.
-				TimeSpan timeSpan = TimeSpan.FromSeconds((double)SystemInformation.PowerStatus.BatteryLifeRemaining);
+				TimeSpan timeSpan = TimeSpan.FromSeconds(SystemInformation.PowerStatus.BatteryLifeRemaining);
 				if (timeSpan.Minutes > 0)
 				{
 					this.lblBatteryChargeTime.Text = (this.trayNotification.Text = string.Format("{0:D2} hr {1:D2} min ({2}%)", timeSpan.Hours, timeSpan.Minutes, SystemInformation.PowerStatus.BatteryLifePercent * 100f));
@@ -796,11 +795,11 @@ namespace Options
 				this.TopMost = false;
 				return;
 			}
-			foreach (object obj in this.plansById.Keys)
+			foreach (object schemeId in this.plansById.Keys)
 			{
-				if (this.plansById[obj].ToString() == e.ClickedItem.Text)
+				if (this.plansById[schemeId].ToString() == e.ClickedItem.Text)
 				{
-					PowerController.SetActivePowerScheme(new Guid(obj.ToString()));
+					PowerController.SetActivePowerScheme(new Guid(schemeId.ToString()));
 					new PlanSwitcher("Switching to: " + e.ClickedItem.Text).ShowDialog();
 				}
 			}
@@ -833,8 +832,7 @@ namespace Options
 
 		private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			About about = new About();
-			about.ShowDialog();
+			new About().ShowDialog();
 		}
 
 		private void chkDisplay_CheckedChanged(object sender, EventArgs e)
@@ -944,12 +942,11 @@ namespace Options
 
 		private void chkBalanced_CheckedChanged(object sender, EventArgs e)
 		{
-			PowerSwitch.Properties.Settings settings = PowerSwitch.Properties.Settings.Default;
 			// The checkbox enables its letter box and label, saves the choice and re-registers all
 			// hot keys.
-			bool flag = this.cmbBal.Enabled = this.chkBalanced.Checked;
-			this.lblBal.Enabled = flag;
-			settings.QSBal = flag;
+			bool enabled = this.cmbBal.Enabled = this.chkBalanced.Checked;
+			this.lblBal.Enabled = enabled;
+			Settings.Default.QSBal = enabled;
 			this.RegisterHotKeys();
 		}
 
@@ -978,19 +975,17 @@ namespace Options
 
 		private void chkHighPerformance_CheckedChanged(object sender, EventArgs e)
 		{
-			PowerSwitch.Properties.Settings settings = PowerSwitch.Properties.Settings.Default;
-			bool flag = this.cmbHigh.Enabled = this.chkHighPerformance.Checked;
-			this.lblHigh.Enabled = flag;
-			settings.QSHigh = flag;
+			bool enabled = this.cmbHigh.Enabled = this.chkHighPerformance.Checked;
+			this.lblHigh.Enabled = enabled;
+			Settings.Default.QSHigh = enabled;
 			this.RegisterHotKeys();
 		}
 
 		private void chkPowerSaver_CheckedChanged(object sender, EventArgs e)
 		{
-			PowerSwitch.Properties.Settings settings = PowerSwitch.Properties.Settings.Default;
-			bool flag = this.cmbPow.Enabled = this.chkPowerSaver.Checked;
-			this.lblPow.Enabled = flag;
-			settings.QSPow = flag;
+			bool enabled = this.cmbPow.Enabled = this.chkPowerSaver.Checked;
+			this.lblPow.Enabled = enabled;
+			Settings.Default.QSPow = enabled;
 			this.RegisterHotKeys();
 		}
 
@@ -1009,8 +1004,8 @@ namespace Options
 			this.cmbBal.Items.Clear();
 			this.cmbHigh.Items.Clear();
 			this.cmbPow.Items.Clear();
-			System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
-			arrayList.AddRange(new string[]
+			System.Collections.ArrayList letters = new System.Collections.ArrayList();
+			letters.AddRange(new string[]
 			{
 				"A",
 				"B",
@@ -1041,12 +1036,12 @@ namespace Options
 			});
 			// Keys.ToString of a letter key is the bare letter, such as "P", so it matches the
 			// list entries. Remove does nothing when the letter is absent.
-			arrayList.Remove(Settings.Default.KeyBalanced.ToString());
-			arrayList.Remove(Settings.Default.KeyHighPerformance.ToString());
-			arrayList.Remove(Settings.Default.KeyPowerSaver.ToString());
-			this.cmbBal.Items.AddRange(arrayList.ToArray());
-			this.cmbHigh.Items.AddRange(arrayList.ToArray());
-			this.cmbPow.Items.AddRange(arrayList.ToArray());
+			letters.Remove(Settings.Default.KeyBalanced.ToString());
+			letters.Remove(Settings.Default.KeyHighPerformance.ToString());
+			letters.Remove(Settings.Default.KeyPowerSaver.ToString());
+			this.cmbBal.Items.AddRange(letters.ToArray());
+			this.cmbHigh.Items.AddRange(letters.ToArray());
+			this.cmbPow.Items.AddRange(letters.ToArray());
 			this.cmbPow.Items.Add(Settings.Default.KeyPowerSaver.ToString());
 			this.cmbHigh.Items.Add(Settings.Default.KeyHighPerformance.ToString());
 			this.cmbBal.Items.Add(Settings.Default.KeyBalanced.ToString());
