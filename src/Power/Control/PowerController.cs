@@ -169,18 +169,12 @@ namespace Power.Control
         {
             try
             {
-                CaltaLixServices caltaLixServices = new CaltaLixServices();
-                ProductDetails productDetails = caltaLixServices.UpdateCheck(3);
-                string versionId = string.Empty;
-                string versionString = string.Empty;
-                string size = string.Empty;
-                string detail = string.Empty;
-                string releaseDate = string.Empty;
-                versionId = productDetails.VersionID;
-                versionString = productDetails.VersionString;
-                size = productDetails.Size;
-                detail = productDetails.Detail;
-                releaseDate = productDetails.ReleaseDate;
+                ProductDetails productDetails = new CaltaLixServices().UpdateCheck(3);
+                string versionId = productDetails.VersionID;
+                string versionString = productDetails.VersionString;
+                string size = productDetails.Size;
+                string detail = productDetails.Detail;
+                string releaseDate = productDetails.ReleaseDate;
                 if (Convert.ToInt32(versionId) > Convert.ToInt32(Application.ProductVersion.Replace(".", "")))
                 {
                     if (MessageBox.Show("New version of Power Switch " + versionString + " is available. \n\nVersion " + versionString + " (" + releaseDate + ")\nSize: " + size + ".\n\nWhats new in this version?\n" + detail.Replace("#", Environment.NewLine) + " \n\nClick \"Yes\" to download latest version(" + versionString + ").", Application.ProductName + " Update", MessageBoxButtons.YesNo) == DialogResult.Yes)
